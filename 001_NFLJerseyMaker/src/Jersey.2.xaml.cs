@@ -10,7 +10,6 @@ using Xamarin.Essentials;
 
 namespace NFL_Jersey_Maker
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Jersey : ContentPage
     {
         /// <summary>
@@ -258,49 +257,6 @@ namespace NFL_Jersey_Maker
                 VerticalOptions = LayoutOptions.CenterAndExpand,
                 HorizontalOptions = LayoutOptions.CenterAndExpand
             };
-        }
-
-
-        /// <summary>
-        /// Async void handlers surface any exception from capture, saving or sharing on the UI
-        /// thread rather than to a caller.
-        /// </summary>
-        private async void Btn_Share_Clicked(object sender, EventArgs e)
-        {
-
-
-            // The capture is the visible screen, including the ad and the buttons.
-            var photo = await CrossScreenshot.Current.CaptureAsync();
-
-            // SaveToFile returns the written path, which becomes the shared file.
-            string PathImagem = photo.SaveToFile(CrossScreenshot.Current.GetSaveFilePath("jpg"));
-            await Share.RequestAsync(new ShareFileRequest
-            {
-
-                Title = "Share my screenshot",
-                File = new ShareFile(PathImagem)
-            });
-
-        }
-
-
-
-        private async void Btn_Save_Clicked(object sender, EventArgs e)
-        {
-
-            var photo = await CrossScreenshot.Current.CaptureAsync();
-
-            photo.SaveToFile(CrossScreenshot.Current.GetSaveFilePath("jpg"));
-        }
-
-
-
-        private async void BotaoVoltar_Clicked(object sender, EventArgs e)
-        {
-            // PopAsync needs this page to be on a navigation stack to go back to.
-            await Navigation.PopAsync();
-
-
         }
     }
 }

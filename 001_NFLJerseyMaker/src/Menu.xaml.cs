@@ -41,9 +41,18 @@ namespace NFL_Jersey_Maker
         Button BotaoAlternativa4;
         Button BotaoVoltar;
 
-        public Menu()
+        public Menu(int time)
         {
             InitializeComponent();
+            // Only the chosen team's section is shown: 1 Cowboys through 5 49ers.
+            switch (time)
+            {
+                case 1: StackVisibility(StackCowboys, StackPatriots, StackPackers, StackSteelers, Stack49ers); break;
+                case 2: StackVisibility(StackPatriots, StackCowboys, StackPackers, StackSteelers, Stack49ers); break;
+                case 3: StackVisibility(StackPackers, StackCowboys, StackPatriots, StackSteelers, Stack49ers); break;
+                case 4: StackVisibility(StackSteelers, StackCowboys, StackPatriots, StackPackers, Stack49ers); break;
+                case 5: StackVisibility(Stack49ers, StackCowboys, StackPatriots, StackPackers, StackSteelers); break;
+            }
             // CheckBool is read on every use instead of being cached, so each check sees the
             // current stored value. A value of 0 hides the back button.
             if (Settings.CheckBool() == 0)
@@ -65,6 +74,15 @@ namespace NFL_Jersey_Maker
         void InitializeComponent()
         {
             BackgroundColor = Color.White;
+            // Each team's home colour, read by the style handlers under the team's key.
+            Resources = new ResourceDictionary
+            {
+                { "Cowboys", Color.FromHex("#002244") },
+                { "Patriots", Color.FromHex("#002244") },
+                { "Packers", Color.FromHex("#203731") },
+                { "Steelers", Color.Black },
+                { "Niners", Color.FromHex("#AA0000") }
+            };
 
             LabelNome = CreateTeamLabel("Dallas Cowboys", Color.FromHex("#002244"), 100, "Cowboys");
             BotaoHome = CreateTeamButton("Blue", Color.White, Color.FromHex("#002244"), Color.FromHex("#B0B7BC"), 30, "Cowboys", BotaoHome_Clicked);
@@ -320,6 +338,7 @@ namespace NFL_Jersey_Maker
                 BotaoVoltar.IsVisible = true;
             }
 
+            Application.Current.MainPage = new Jersey(1, 1);
         }
 
         void BotaoFora_Clicked(System.Object sender, System.EventArgs e)
@@ -341,6 +360,8 @@ namespace NFL_Jersey_Maker
             {
                 BotaoVoltar.IsVisible = true;
             }
+
+            Application.Current.MainPage = new Jersey(1, 2);
         }
 
         /// <summary>
@@ -369,7 +390,7 @@ namespace NFL_Jersey_Maker
                 BotaoVoltar.IsVisible = false;
             }
 
-
+            Application.Current.MainPage = new Jersey(1, 3);
         }
         /// <summary>
         /// Each team has three handlers that follow the same pattern; only the team's section,
@@ -394,6 +415,7 @@ namespace NFL_Jersey_Maker
                 BotaoVoltar.IsVisible = true;
             }
 
+            Application.Current.MainPage = new Jersey(2, 1);
         }
 
         void BotaoFora_Clicked1(System.Object sender, System.EventArgs e)
@@ -414,6 +436,8 @@ namespace NFL_Jersey_Maker
             {
                 BotaoVoltar.IsVisible = true;
             }
+
+            Application.Current.MainPage = new Jersey(2, 2);
         }
 
         void BotaoAlternativa_Clicked1(System.Object sender, System.EventArgs e)
@@ -434,6 +458,8 @@ namespace NFL_Jersey_Maker
             {
                 BotaoVoltar.IsVisible = false;
             }
+
+            Application.Current.MainPage = new Jersey(2, 3);
         }
 
         void BotaoHome_Clicked2(System.Object sender, System.EventArgs e)
@@ -455,6 +481,7 @@ namespace NFL_Jersey_Maker
                 BotaoVoltar.IsVisible = true;
             }
 
+            Application.Current.MainPage = new Jersey(3, 1);
         }
 
         void BotaoFora_Clicked2(System.Object sender, System.EventArgs e)
@@ -475,6 +502,8 @@ namespace NFL_Jersey_Maker
             {
                 BotaoVoltar.IsVisible = true;
             }
+
+            Application.Current.MainPage = new Jersey(3, 2);
         }
 
         void BotaoAlternativa_Clicked2(System.Object sender, System.EventArgs e)
@@ -495,6 +524,8 @@ namespace NFL_Jersey_Maker
             {
                 BotaoVoltar.IsVisible = false;
             }
+
+            Application.Current.MainPage = new Jersey(3, 3);
         }
 
         void BotaoHome_Clicked3(System.Object sender, System.EventArgs e)
@@ -516,6 +547,7 @@ namespace NFL_Jersey_Maker
                 BotaoVoltar.IsVisible = true;
             }
 
+            Application.Current.MainPage = new Jersey(4, 1);
         }
 
         void BotaoFora_Clicked3(System.Object sender, System.EventArgs e)
@@ -536,6 +568,8 @@ namespace NFL_Jersey_Maker
             {
                 BotaoVoltar.IsVisible = true;
             }
+
+            Application.Current.MainPage = new Jersey(4, 2);
         }
 
         void BotaoAlternativa_Clicked3(System.Object sender, System.EventArgs e)
@@ -556,6 +590,8 @@ namespace NFL_Jersey_Maker
             {
                 BotaoVoltar.IsVisible = false;
             }
+
+            Application.Current.MainPage = new Jersey(4, 3);
         }
 
         void BotaoHome_Clicked4(System.Object sender, System.EventArgs e)
@@ -577,6 +613,7 @@ namespace NFL_Jersey_Maker
                 BotaoVoltar.IsVisible = true;
             }
 
+            Application.Current.MainPage = new Jersey(5, 1);
         }
 
         void BotaoFora_Clicked4(System.Object sender, System.EventArgs e)
@@ -597,6 +634,8 @@ namespace NFL_Jersey_Maker
             {
                 BotaoVoltar.IsVisible = true;
             }
+
+            Application.Current.MainPage = new Jersey(5, 2);
         }
 
         void BotaoAlternativa_Clicked4(System.Object sender, System.EventArgs e)
@@ -617,6 +656,8 @@ namespace NFL_Jersey_Maker
             {
                 BotaoVoltar.IsVisible = false;
             }
+
+            Application.Current.MainPage = new Jersey(5, 3);
         }
 
         /// <summary>
@@ -626,10 +667,10 @@ namespace NFL_Jersey_Maker
         void InterstitialShow()
         {
             // För att kolla om den är klar och laddad i förväg. 
-            if (CrossMtAdmob.Current.IsInterstitialLoaded())
+            if (CrossMTAdmob.Current.IsInterstitialLoaded())
             {
                 // visa en interstitial
-                CrossMtAdmob.Current.ShowInterstitial();
+                CrossMTAdmob.Current.ShowInterstitial();
             }
 
         }
