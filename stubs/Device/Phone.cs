@@ -1,10 +1,14 @@
 // Stand-in for the phone: starts the app as the Android head's MainActivity does, shows each page
 // that becomes MainPage as a text screen, answers its alerts, and takes taps and typing.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using MarcTron.Plugin.Controls;
 using NFL_Jersey_Maker;
+using NFL_Jersey_Maker.Services;
+using Plugin.Screenshot;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -19,16 +23,22 @@ namespace Device
             MessagingCenter.Subscribe<Page, AlertArguments>(typeof(Phone), Page.AlertSignalName, (page, alert) => current.Answer(alert));
         }
 
-        readonly TextWriter output;
+        internal TextWriter Output { get; }
 
         public App App { get; }
 
         public Phone(TextWriter output)
         {
-            this.output = output;
+            Output = output;
             current = this;
             Xamarin.Forms.Device.PlatformServices = new PlatformServices();
             DependencyService.Register<ISystemResourcesProvider, PlatformServices>();
+            // The phone's services, as the Android head registers its own.
+            var imageService = new ImageService(this);
+            DependencyService.RegisterSingleton<IImageService>(imageService);
+            DependencyService.Register<IPermissionService, PermissionService>();
+            CrossScreenshot.Current = imageService;
+            Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create);
 
             App = new App();
             Open(App.MainPage);
@@ -47,7 +57,7 @@ namespace Device
 
         void Answer(AlertArguments alert)
         {
-            output.WriteLine($"ALERT {alert.Title}: {alert.Message} [{alert.Accept ?? alert.Cancel}]");
+            Output.WriteLine($"ALERT {alert.Title}: {alert.Message} [{alert.Accept ?? alert.Cancel}]");
             alert.SetResult(alert.Accept != null);
         }
 
@@ -62,17 +72,25 @@ namespace Device
             return lines;
         }
 
+        /// <summary>
+        /// A screenshot on this phone is the text screen, one line a line.
+        /// </summary>
+        internal byte[] Screenshot()
+        {
+            return Encoding.UTF8.GetBytes(string.Join("\n", Screen()) + "\n");
+        }
+
         public void Show()
         {
             foreach (var line in Screen())
-                output.WriteLine(line);
+                Output.WriteLine(line);
         }
 
         public void Tap(string text)
         {
             var button = VisibleViews(App.MainPage, 0).Select(shown => shown.View).OfType<Button>().FirstOrDefault(b => b.Text == text);
             if (button == null)
-                output.WriteLine($"no visible button {text}");
+                Output.WriteLine($"no visible button {text}");
             else
                 ((IButtonController)button).SendClicked();
         }
@@ -81,7 +99,7 @@ namespace Device
         {
             var entry = VisibleViews(App.MainPage, 0).Select(shown => shown.View).OfType<Entry>().ElementAtOrDefault(n - 1);
             if (entry == null)
-                output.WriteLine($"no entry {n}");
+                Output.WriteLine($"no entry {n}");
             else
                 entry.Text = text;
         }
