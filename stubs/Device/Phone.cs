@@ -38,6 +38,7 @@ namespace Device
             DependencyService.RegisterSingleton<IImageService>(imageService);
             DependencyService.Register<IPermissionService, PermissionService>();
             CrossScreenshot.Current = imageService;
+            // The app's local data folder, which a phone always has: Share writes there.
             Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create);
 
             App = new App();

@@ -26,9 +26,9 @@ namespace Device
 
         public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
 
-        public Color GetNamedColor(string name) => Color.Default;
+        public Color GetNamedColor(string name) => throw new NotSupportedException();
 
-        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest();
+        public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException();
 
         public Ticker CreateTicker() => throw new NotSupportedException();
 
