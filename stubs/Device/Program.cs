@@ -11,7 +11,5 @@ while ((command = Console.ReadLine()) != null)
         phone.Tap(command.Substring(4));
     else if (command.StartsWith("type ") && command.Split(' ', 3) is var parts && parts.Length == 3 && int.TryParse(parts[1], out int n))
         phone.Type(n, parts[2]);
-    else
-        Console.WriteLine($"unknown command {command}");
     phone.Show();
 }
