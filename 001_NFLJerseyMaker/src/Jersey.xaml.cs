@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using MarcTron.Plugin;
 using NFL_Jersey_Maker.Services;
@@ -317,10 +318,9 @@ namespace NFL_Jersey_Maker
                     if (verSDK < 10)
                     {
                         byte[] imageBytes = await imageService.CaptureScreenshotAsync();
-                        // DateTime.UtcNow.Date is the current UTC day at midnight, turned into
-                        // text by the current culture's formatting. Every save made on the same
-                        // UTC day therefore gets the same file name.
-                        string name = "nfl_wpp"; name += DateTime.UtcNow.Date; name += ".jpg";
+                        // The current UTC date and time in a fixed format, with no characters
+                        // that a file name can't hold, so each save gets a name of its own.
+                        string name = "nfl_wpp"; name += DateTime.UtcNow.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture); name += ".jpg";
                         await imageService.SaveImageToGallery(imageBytes, name);
                     }
                     else

@@ -318,7 +318,7 @@ namespace NFL_Jersey_Maker
         {
             // The chosen team's section is revealed before its button colours are set.
             StackVisibility(StackCowboys, StackPatriots, StackPackers, StackSteelers, Stack49ers);
-            Color1();
+            Color2();
             BotaoHome.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoFora.TextColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.BackgroundColor = (Color)Resources["Cowboys"];
@@ -344,7 +344,7 @@ namespace NFL_Jersey_Maker
         void BotaoFora_Clicked(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackCowboys, StackPatriots, StackPackers, StackSteelers, Stack49ers);
-            Color1();
+            Color2();
             BotaoHome.TextColor = (Color)Resources["Cowboys"];
             BotaoFora.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.BackgroundColor = (Color)Resources["Cowboys"];
@@ -371,7 +371,7 @@ namespace NFL_Jersey_Maker
         {
 
             StackVisibility(StackCowboys, StackPatriots, StackPackers, StackSteelers, Stack49ers);
-            Color1();
+            Color2();
             BotaoHome.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoFora.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.TextColor = (Color)Resources["Cowboys"];

@@ -32,8 +32,6 @@ namespace Device
 
         public Task SaveImageToGallery(byte[] imageBytes, string fileName)
         {
-            foreach (char invalid in Path.GetInvalidFileNameChars())
-                fileName = fileName.Replace(invalid, '_');
             File.WriteAllBytes(Path.Combine(Folder("Pictures"), fileName), imageBytes);
             return Task.CompletedTask;
         }

@@ -44,7 +44,7 @@ namespace NFL_Jersey_Maker.Tests
             phone.Tap("Save");
 
             string picture = Assert.Single(Pictures());
-            Assert.Equal("nfl_wpp" + DateTime.UtcNow.Date.ToString().Replace('/', '_') + ".jpg", Path.GetFileName(picture));
+            Assert.Matches(@"^nfl_wpp\d{8}_\d{6}\.jpg$", Path.GetFileName(picture));
             AssertCapturedSmith88(picture);
             Assert.Contains("ALERT NFL Jersey Maker: Wallpaper saved to your gallery. [OK]", output.ToString());
             Assert.Contains("[Share] #FF000000", Screen());

@@ -111,9 +111,12 @@ namespace NFL_Jersey_Maker.Tests
             phone.Tap("Back");
             Assert.Contains("[Back] #FFFFFFFF", Screen());
 
-            // A later choice keeps the stored style.
+            // A later choice keeps the stored style, and the menu it was made on keeps its section.
+            var menu = phone.App.MainPage;
             phone.Tap("Black");
             Assert.Equal(2, Settings.CheckBool());
+            phone.App.MainPage = menu;
+            Assert.Contains("Dallas Cowboys #FF002244", Screen());
         }
     }
 }
