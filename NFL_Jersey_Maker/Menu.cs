@@ -53,15 +53,15 @@ namespace NFL_Jersey_Maker
                 case 4: StackVisibility(StackSteelers, StackCowboys, StackPatriots, StackPackers, Stack49ers); break;
                 case 5: StackVisibility(Stack49ers, StackCowboys, StackPatriots, StackPackers, StackSteelers); break;
             }
-            // CheckBool is read on every use instead of being cached, so each check sees the
+            // GetMenuTheme is read on every use instead of being cached, so each check sees the
             // current stored value. A value of 0 hides the back button.
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 BotaoVoltar.IsVisible = false;
             }
 
             // The back button is shown for 1 or 2. Any other value leaves it as it was created.
-            if (Settings.CheckBool() == 1 || Settings.CheckBool() == 2)
+            if (Settings.GetMenuTheme() == 1 || Settings.GetMenuTheme() == 2)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -311,7 +311,7 @@ namespace NFL_Jersey_Maker
         }
 
         /// <summary>
-        /// The home style passes 1 to MenuThemeTransform, the away style 2 and the alternate style
+        /// The home style passes 1 to SetMenuTheme, the away style 2 and the alternate style
         /// 3. Passing 0 means no style has been chosen.
         /// </summary>
         void BotaoHome_Clicked(System.Object sender, System.EventArgs e)
@@ -322,18 +322,18 @@ namespace NFL_Jersey_Maker
             BotaoHome.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoFora.TextColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.BackgroundColor = (Color)Resources["Cowboys"];
-            // The interstitial and the transform run only when CheckBool returns 0, so the ad is
+            // The interstitial and SetMenuTheme run only when GetMenuTheme returns 0, so the ad is
             // tied to the first choice while no style is stored.
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(1);
+                Settings.SetMenuTheme(1);
                 BotaoVoltar.IsVisible = true;
             }
 
-            // This second check reads CheckBool again after MenuThemeTransform may have changed
+            // This second check reads GetMenuTheme again after SetMenuTheme may have changed
             // it, so it is not an else branch of the check above.
-            if(Settings.CheckBool()== 1)
+            if(Settings.GetMenuTheme()== 1)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -349,14 +349,14 @@ namespace NFL_Jersey_Maker
             BotaoFora.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.BackgroundColor = (Color)Resources["Cowboys"];
 
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(2);
+                Settings.SetMenuTheme(2);
                 BotaoVoltar.IsVisible = true;
             }
 
-            if (Settings.CheckBool() == 2)
+            if (Settings.GetMenuTheme() == 2)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -376,16 +376,16 @@ namespace NFL_Jersey_Maker
             BotaoFora.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.TextColor = (Color)Resources["Cowboys"];
 
-            // The ad is attempted before the stored value changes. If the transform came first, a
-            // later read of CheckBool would no longer return 0.
-            if (Settings.CheckBool() == 0)
+            // The ad is attempted before the stored value changes. If SetMenuTheme came first, a
+            // later read of GetMenuTheme would no longer return 0.
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(3);
+                Settings.SetMenuTheme(3);
                 BotaoVoltar.IsVisible = false;
             }
 
-            if (Settings.CheckBool() == 3)
+            if (Settings.GetMenuTheme() == 3)
             {
                 BotaoVoltar.IsVisible = false;
             }
@@ -403,14 +403,14 @@ namespace NFL_Jersey_Maker
             BotaoHome1.BackgroundColor = (Color)Resources["Patriots"];
             BotaoFora1.TextColor = (Color)Resources["Patriots"];
             BotaoAlternativa1.BackgroundColor = (Color)Resources["Patriots"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(1);
+                Settings.SetMenuTheme(1);
                 BotaoVoltar.IsVisible = true;
             }
 
-            if (Settings.CheckBool() == 1)
+            if (Settings.GetMenuTheme() == 1)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -425,14 +425,14 @@ namespace NFL_Jersey_Maker
             BotaoFora1.BackgroundColor = (Color)Resources["Patriots"];
             BotaoHome1.TextColor = (Color)Resources["Patriots"];
             BotaoAlternativa1.BackgroundColor = (Color)Resources["Patriots"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(2);
+                Settings.SetMenuTheme(2);
                 BotaoVoltar.IsVisible = true;
             }
 
-            if (Settings.CheckBool() == 2)
+            if (Settings.GetMenuTheme() == 2)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -447,14 +447,14 @@ namespace NFL_Jersey_Maker
             BotaoAlternativa1.TextColor = (Color)Resources["Patriots"];
             BotaoHome1.BackgroundColor = (Color)Resources["Patriots"];
             BotaoFora1.BackgroundColor = (Color)Resources["Patriots"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(3);
+                Settings.SetMenuTheme(3);
                 BotaoVoltar.IsVisible = false;
             }
 
-            if (Settings.CheckBool() == 3)
+            if (Settings.GetMenuTheme() == 3)
             {
                 BotaoVoltar.IsVisible = false;
             }
@@ -469,14 +469,14 @@ namespace NFL_Jersey_Maker
             BotaoHome2.BackgroundColor = (Color)Resources["Packers"];
             BotaoFora2.TextColor = (Color)Resources["Packers"];
             BotaoAlternativa2.BackgroundColor = (Color)Resources["Packers"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(1);
+                Settings.SetMenuTheme(1);
                 BotaoVoltar.IsVisible = true;
             }
 
-            if (Settings.CheckBool() == 1)
+            if (Settings.GetMenuTheme() == 1)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -491,14 +491,14 @@ namespace NFL_Jersey_Maker
             BotaoFora2.BackgroundColor = (Color)Resources["Packers"];
             BotaoHome2.TextColor = (Color)Resources["Packers"];
             BotaoAlternativa2.BackgroundColor = (Color)Resources["Packers"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(2);
+                Settings.SetMenuTheme(2);
                 BotaoVoltar.IsVisible = true;
             }
 
-            if (Settings.CheckBool() == 2)
+            if (Settings.GetMenuTheme() == 2)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -513,14 +513,14 @@ namespace NFL_Jersey_Maker
             BotaoAlternativa2.TextColor = (Color)Resources["Packers"];
             BotaoHome2.BackgroundColor = (Color)Resources["Packers"];
             BotaoFora2.BackgroundColor = (Color)Resources["Packers"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(3);
+                Settings.SetMenuTheme(3);
                 BotaoVoltar.IsVisible = false;
             }
 
-            if (Settings.CheckBool() == 3)
+            if (Settings.GetMenuTheme() == 3)
             {
                 BotaoVoltar.IsVisible = false;
             }
@@ -535,14 +535,14 @@ namespace NFL_Jersey_Maker
             BotaoHome3.BackgroundColor = (Color)Resources["Steelers"];
             BotaoFora3.TextColor = (Color)Resources["Steelers"];
             BotaoAlternativa3.BackgroundColor = (Color)Resources["Steelers"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(1);
+                Settings.SetMenuTheme(1);
                 BotaoVoltar.IsVisible = true;
             }
 
-            if (Settings.CheckBool() == 1)
+            if (Settings.GetMenuTheme() == 1)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -557,14 +557,14 @@ namespace NFL_Jersey_Maker
             BotaoFora3.BackgroundColor = (Color)Resources["Steelers"];
             BotaoHome3.TextColor = (Color)Resources["Steelers"];
             BotaoAlternativa3.BackgroundColor = (Color)Resources["Steelers"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(2);
+                Settings.SetMenuTheme(2);
                 BotaoVoltar.IsVisible = true;
             }
 
-            if (Settings.CheckBool() == 2)
+            if (Settings.GetMenuTheme() == 2)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -579,14 +579,14 @@ namespace NFL_Jersey_Maker
             BotaoAlternativa3.TextColor = (Color)Resources["Steelers"];
             BotaoHome3.BackgroundColor = (Color)Resources["Steelers"];
             BotaoFora3.BackgroundColor = (Color)Resources["Steelers"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(3);
+                Settings.SetMenuTheme(3);
                 BotaoVoltar.IsVisible = false;
             }
 
-            if (Settings.CheckBool() == 3)
+            if (Settings.GetMenuTheme() == 3)
             {
                 BotaoVoltar.IsVisible = false;
             }
@@ -601,14 +601,14 @@ namespace NFL_Jersey_Maker
             BotaoHome4.BackgroundColor = (Color)Resources["Niners"];
             BotaoFora4.TextColor = (Color)Resources["Niners"];
             BotaoAlternativa4.BackgroundColor = (Color)Resources["Niners"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(1);
+                Settings.SetMenuTheme(1);
                 BotaoVoltar.IsVisible = true;
             }
 
-            if (Settings.CheckBool() == 1)
+            if (Settings.GetMenuTheme() == 1)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -623,14 +623,14 @@ namespace NFL_Jersey_Maker
             BotaoFora4.BackgroundColor = (Color)Resources["Niners"];
             BotaoHome4.TextColor = (Color)Resources["Niners"];
             BotaoAlternativa4.BackgroundColor = (Color)Resources["Niners"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(2);
+                Settings.SetMenuTheme(2);
                 BotaoVoltar.IsVisible = true;
             }
 
-            if (Settings.CheckBool() == 2)
+            if (Settings.GetMenuTheme() == 2)
             {
                 BotaoVoltar.IsVisible = true;
             }
@@ -645,14 +645,14 @@ namespace NFL_Jersey_Maker
             BotaoAlternativa4.TextColor = (Color)Resources["Niners"];
             BotaoHome4.BackgroundColor = (Color)Resources["Niners"];
             BotaoFora4.BackgroundColor = (Color)Resources["Niners"];
-            if (Settings.CheckBool() == 0)
+            if (Settings.GetMenuTheme() == 0)
             {
                 InterstitialShow();
-                Settings.MenuThemeTransform(3);
+                Settings.SetMenuTheme(3);
                 BotaoVoltar.IsVisible = false;
             }
 
-            if (Settings.CheckBool() == 3)
+            if (Settings.GetMenuTheme() == 3)
             {
                 BotaoVoltar.IsVisible = false;
             }
@@ -689,7 +689,7 @@ namespace NFL_Jersey_Maker
             BotaoVoltar.IsVisible = false;
             // The value is stored last, after the controls are updated, which matches the state
             // the constructor reads on the next page creation.
-            Settings.MenuThemeTransform(0);
+            Settings.SetMenuTheme(0);
 
         }
     }

@@ -10,12 +10,12 @@ namespace NFL_Jersey_Maker
     {
         const string MenuThemeKey = "MenuTheme";
 
-        public static int CheckBool()
+        public static int GetMenuTheme()
         {
             return Application.Current.Properties.TryGetValue(MenuThemeKey, out object valor) ? (int)valor : 0;
         }
 
-        public static void MenuThemeTransform(int valor)
+        public static void SetMenuTheme(int valor)
         {
             Application.Current.Properties[MenuThemeKey] = valor;
         }

@@ -88,7 +88,7 @@ namespace NFL_Jersey_Maker.Tests
             phone.Tap("Back");
             phone.Tap("Back");
 
-            Assert.Equal(0, Settings.CheckBool());
+            Assert.Equal(0, Settings.GetMenuTheme());
             Assert.Equal(new[]
             {
                 "== Menu #FFFFFFFF",
@@ -107,14 +107,14 @@ namespace NFL_Jersey_Maker.Tests
             Assert.DoesNotContain("[Back] #FFFFFFFF", Screen());
 
             phone.Tap("White");
-            Assert.Equal(2, Settings.CheckBool());
+            Assert.Equal(2, Settings.GetMenuTheme());
             phone.Tap("Back");
             Assert.Contains("[Back] #FFFFFFFF", Screen());
 
             // A later choice keeps the stored style, and the menu it was made on keeps its section.
             var menu = phone.App.MainPage;
             phone.Tap("Black");
-            Assert.Equal(2, Settings.CheckBool());
+            Assert.Equal(2, Settings.GetMenuTheme());
             phone.App.MainPage = menu;
             Assert.Contains("Dallas Cowboys #FF002244", Screen());
         }
