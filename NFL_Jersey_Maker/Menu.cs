@@ -238,7 +238,7 @@ namespace NFL_Jersey_Maker
         /// Hides all five team sections, then sets every team's buttons to the page resource colour
         /// for that team.
         /// </summary>
-        void Color1()
+        void HideStacksAndApplyTeamButtonColors()
         {
             StackSteelers.IsVisible = false;
             Stack49ers.IsVisible = false;
@@ -270,9 +270,10 @@ namespace NFL_Jersey_Maker
             BotaoAlternativa4.BackgroundColor = (Color)Resources["Niners"];
         }
         /// <summary>
-        /// The same colour assignments as Color1, without changing any section's visibility.
+        /// The same colour assignments as HideStacksAndApplyTeamButtonColors, without changing any
+        /// section's visibility.
         /// </summary>
-        void Color2()
+        void ApplyTeamButtonColors()
         {
             BotaoHome.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoFora.TextColor = (Color)Resources["Cowboys"];
@@ -298,16 +299,16 @@ namespace NFL_Jersey_Maker
         }
 
         /// <summary>
-        /// Shows only s1 and hides the other four. Callers pass the team to reveal first, for
+        /// Shows only the first and hides the other four. Callers pass the team to reveal first, for
         /// example the Patriots handlers pass StackPatriots and then the remaining four.
         /// </summary>
-        void StackVisibility(StackLayout s1, StackLayout s2, StackLayout s3, StackLayout s4, StackLayout s5)
+        void StackVisibility(StackLayout shown, StackLayout hidden1, StackLayout hidden2, StackLayout hidden3, StackLayout hidden4)
         {
-            s1.IsVisible = true;
-            s2.IsVisible = false;
-            s3.IsVisible = false;
-            s4.IsVisible = false;
-            s5.IsVisible = false;
+            shown.IsVisible = true;
+            hidden1.IsVisible = false;
+            hidden2.IsVisible = false;
+            hidden3.IsVisible = false;
+            hidden4.IsVisible = false;
         }
 
         /// <summary>
@@ -318,7 +319,7 @@ namespace NFL_Jersey_Maker
         {
             // The chosen team's section is revealed before its button colours are set.
             StackVisibility(StackCowboys, StackPatriots, StackPackers, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoHome.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoFora.TextColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.BackgroundColor = (Color)Resources["Cowboys"];
@@ -344,7 +345,7 @@ namespace NFL_Jersey_Maker
         void BotaoFora_Clicked(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackCowboys, StackPatriots, StackPackers, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoHome.TextColor = (Color)Resources["Cowboys"];
             BotaoFora.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.BackgroundColor = (Color)Resources["Cowboys"];
@@ -371,7 +372,7 @@ namespace NFL_Jersey_Maker
         {
 
             StackVisibility(StackCowboys, StackPatriots, StackPackers, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoHome.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoFora.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.TextColor = (Color)Resources["Cowboys"];
@@ -399,7 +400,7 @@ namespace NFL_Jersey_Maker
         void BotaoHome_Clicked1(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackPatriots, StackCowboys, StackPackers, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoHome1.BackgroundColor = (Color)Resources["Patriots"];
             BotaoFora1.TextColor = (Color)Resources["Patriots"];
             BotaoAlternativa1.BackgroundColor = (Color)Resources["Patriots"];
@@ -421,7 +422,7 @@ namespace NFL_Jersey_Maker
         void BotaoFora_Clicked1(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackPatriots, StackCowboys, StackPackers, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoFora1.BackgroundColor = (Color)Resources["Patriots"];
             BotaoHome1.TextColor = (Color)Resources["Patriots"];
             BotaoAlternativa1.BackgroundColor = (Color)Resources["Patriots"];
@@ -443,7 +444,7 @@ namespace NFL_Jersey_Maker
         void BotaoAlternativa_Clicked1(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackPatriots, StackCowboys, StackPackers, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoAlternativa1.TextColor = (Color)Resources["Patriots"];
             BotaoHome1.BackgroundColor = (Color)Resources["Patriots"];
             BotaoFora1.BackgroundColor = (Color)Resources["Patriots"];
@@ -465,7 +466,7 @@ namespace NFL_Jersey_Maker
         void BotaoHome_Clicked2(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackPackers, StackCowboys, StackPatriots, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoHome2.BackgroundColor = (Color)Resources["Packers"];
             BotaoFora2.TextColor = (Color)Resources["Packers"];
             BotaoAlternativa2.BackgroundColor = (Color)Resources["Packers"];
@@ -487,7 +488,7 @@ namespace NFL_Jersey_Maker
         void BotaoFora_Clicked2(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackPackers, StackCowboys, StackPatriots, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoFora2.BackgroundColor = (Color)Resources["Packers"];
             BotaoHome2.TextColor = (Color)Resources["Packers"];
             BotaoAlternativa2.BackgroundColor = (Color)Resources["Packers"];
@@ -509,7 +510,7 @@ namespace NFL_Jersey_Maker
         void BotaoAlternativa_Clicked2(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackPackers, StackCowboys, StackPatriots, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoAlternativa2.TextColor = (Color)Resources["Packers"];
             BotaoHome2.BackgroundColor = (Color)Resources["Packers"];
             BotaoFora2.BackgroundColor = (Color)Resources["Packers"];
@@ -531,7 +532,7 @@ namespace NFL_Jersey_Maker
         void BotaoHome_Clicked3(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackSteelers, StackCowboys, StackPatriots, StackPackers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoHome3.BackgroundColor = (Color)Resources["Steelers"];
             BotaoFora3.TextColor = (Color)Resources["Steelers"];
             BotaoAlternativa3.BackgroundColor = (Color)Resources["Steelers"];
@@ -553,7 +554,7 @@ namespace NFL_Jersey_Maker
         void BotaoFora_Clicked3(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackSteelers, StackCowboys, StackPatriots, StackPackers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoFora3.BackgroundColor = (Color)Resources["Steelers"];
             BotaoHome3.TextColor = (Color)Resources["Steelers"];
             BotaoAlternativa3.BackgroundColor = (Color)Resources["Steelers"];
@@ -575,7 +576,7 @@ namespace NFL_Jersey_Maker
         void BotaoAlternativa_Clicked3(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackSteelers, StackCowboys, StackPatriots, StackPackers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoAlternativa3.TextColor = (Color)Resources["Steelers"];
             BotaoHome3.BackgroundColor = (Color)Resources["Steelers"];
             BotaoFora3.BackgroundColor = (Color)Resources["Steelers"];
@@ -597,7 +598,7 @@ namespace NFL_Jersey_Maker
         void BotaoHome_Clicked4(System.Object sender, System.EventArgs e)
         {
             StackVisibility(Stack49ers, StackCowboys, StackPatriots, StackPackers, StackSteelers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoHome4.BackgroundColor = (Color)Resources["Niners"];
             BotaoFora4.TextColor = (Color)Resources["Niners"];
             BotaoAlternativa4.BackgroundColor = (Color)Resources["Niners"];
@@ -619,7 +620,7 @@ namespace NFL_Jersey_Maker
         void BotaoFora_Clicked4(System.Object sender, System.EventArgs e)
         {
             StackVisibility(Stack49ers, StackCowboys, StackPatriots, StackPackers, StackSteelers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoFora4.BackgroundColor = (Color)Resources["Niners"];
             BotaoHome4.TextColor = (Color)Resources["Niners"];
             BotaoAlternativa4.BackgroundColor = (Color)Resources["Niners"];
@@ -641,7 +642,7 @@ namespace NFL_Jersey_Maker
         void BotaoAlternativa_Clicked4(System.Object sender, System.EventArgs e)
         {
             StackVisibility(Stack49ers, StackCowboys, StackPatriots, StackPackers, StackSteelers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoAlternativa4.TextColor = (Color)Resources["Niners"];
             BotaoHome4.BackgroundColor = (Color)Resources["Niners"];
             BotaoFora4.BackgroundColor = (Color)Resources["Niners"];
@@ -682,7 +683,7 @@ namespace NFL_Jersey_Maker
         void BotaoVoltar_Clicked(System.Object sender, System.EventArgs e)
         {
             StackVisibility(StackCowboys, StackPatriots, StackPackers, StackSteelers, Stack49ers);
-            Color2();
+            ApplyTeamButtonColors();
             BotaoHome.BackgroundColor = (Color)Resources["Cowboys"];
             BotaoFora.TextColor = (Color)Resources["Cowboys"];
             BotaoAlternativa.BackgroundColor = (Color)Resources["Cowboys"];
