@@ -1,12 +1,5 @@
-using System;
-using Xamarin.Forms;
-using Plugin.Screenshot;
-using Xamarin.Forms.Xaml;
 using MarcTron.Plugin.Controls;
-
-using Xamarin.Essentials;
-
-
+using Xamarin.Forms;
 
 namespace NFL_Jersey_Maker
 {

@@ -20,14 +20,14 @@ namespace NFL_Jersey_Maker
         int timeEscolhido;
 
         /// <summary>
-        /// Time must be 1 to 5 and Cor 1 to 3. Any other Time leaves every team stack hidden and
-        /// the colors unset, and any other Cor still shows the stack but keeps the default colors.
+        /// time must be 1 to 5 and cor 1 to 3. Any other time leaves every team stack hidden and
+        /// the colors unset, and any other cor still shows the stack but keeps the default colors.
         /// </summary>
-        public Jersey(int Time, int Cor)
+        public Jersey(int time, int cor)
         {
             InitializeComponent();
-            timeEscolhido = Time;
-            MontaTela(Cor);
+            timeEscolhido = time;
+            MontaTela(cor);
         }
 
         void MontaTela(int cor)
@@ -62,9 +62,9 @@ namespace NFL_Jersey_Maker
                             Entry_nro.TextColor = Color.FromHex("#B0B7BC");
                             break;
                     }
-                    // The stack is shown after the colors are applied, whatever Cor was. Only this
-                    // team's stack becomes visible, and the other four stay as the XAML declares
-                    // them.
+                    // The stack is shown after the colors are applied, whatever cor was. Only this
+                    // team's stack becomes visible, and the other four stay hidden as
+                    // InitializeComponent creates them.
                     StackCowboys.IsVisible = true;
 
 
@@ -320,7 +320,7 @@ namespace NFL_Jersey_Maker
                         byte[] imageBytes = await imageService.CaptureScreenshotAsync();
                         // The current UTC date and time in a fixed format, with no characters
                         // that a file name can't hold, so each save gets a name of its own.
-                        string name = "nfl_wpp"; name += DateTime.UtcNow.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture); name += ".jpg";
+                        string name = "nfl_wpp" + DateTime.UtcNow.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture) + ".jpg";
                         await imageService.SaveImageToGallery(imageBytes, name);
                     }
                     else

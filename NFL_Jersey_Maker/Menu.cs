@@ -1,9 +1,6 @@
 using MarcTron.Plugin;
 using MarcTron.Plugin.Controls;
-using Plugin.Screenshot;
-using Plugin.Screenshot.Abstractions;
 using System;
-using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
